@@ -1,0 +1,20 @@
+using System;
+
+namespace MT5ExpertAdvisor.Code.Model
+{
+    public class AssetDetails
+    {
+        public string Product { get; set; }
+        public string Category { get; set; }
+        public string Direction { get; set; }
+        public string[] BuyPhrase { get; set; }
+        public string[] SellPhrase { get; set; }
+        public OrderStatus Status { get; set; }
+        public OrderAction Action { get; set; }
+        public decimal Entry { get; set; }
+        public decimal Stop { get; set; }
+        public decimal BuyT1 { get; set; }
+        public decimal SellT1 { get; set; }
+        public DateTime Expiry { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MT5ExpertAdvisor.Code.Model
+{
+    public class Settings
+    {
+        public bool IsSeparateWindow { get; set; }
+    }
+}

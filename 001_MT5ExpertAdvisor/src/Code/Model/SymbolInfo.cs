@@ -1,0 +1,23 @@
+namespace MT5ExpertAdvisor.Code.Model
+{
+    public class SymbolInfo
+    {
+        public string Symbol { get; set; }
+        public SymbolTradeMode TradeMode { get; set; }
+        public int Digits { get; set; }
+        public decimal TradeTickSize { get; set; }
+        public decimal VolumeMin { get; set; }
+        public decimal VolumeMax { get; set; }
+        public decimal VolumeStep { get; set; }
+        public string Description { get; set; }
+        public int ExpirationMode { get; set; }
+        public int FillingMode { get; set; }
+        public int OrderMode { get; set; }
+        public decimal MinStopLevel { get; set; }
+        public decimal MinTakeLevel { get; set; }
+        public string CurrencyBase { get; set; }
+        public string CurrencyProfit { get; set; }
+        public string CurrencyMargin { get; set; }
+        public decimal ContractSize { get; set; }
+    }
+}
