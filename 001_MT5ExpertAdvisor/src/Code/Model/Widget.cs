@@ -1,0 +1,18 @@
+namespace MT5ExpertAdvisor.Code.Model
+{
+    public enum Widget
+    {
+        None,
+        CalendarPage,
+        DowJonesNews,
+        LinearGauge,
+        MarketAlerts,
+        ResearchTerminal,
+        SignalCenter,
+        EventsPage,
+        AnalysisIQ,
+        AssetIQ,
+        JalrotraResearchTerminal,
+        AssetsOverview
+    }
+}

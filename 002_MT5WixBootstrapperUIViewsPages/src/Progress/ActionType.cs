@@ -1,0 +1,9 @@
+namespace MT5WixBootstrapper.UI.Views.Pages.Progress
+{
+	public enum ActionType
+	{
+		Copy,
+		Download,
+		Extract
+	}
+}
