@@ -41,7 +41,7 @@ namespace MT5WixBootstrapper.UI.Views
             Language = string.IsNullOrEmpty(Locale) ? Languages[0] : new CultureInfo(Locale);
 
             bootstrapper.DetectComplete += OnDetectComplete;
-            bootstrapper.PlanComplete += (sender, e) => bootstrapper.Engine.Apply(IntPtr.Zero);
+            bootstrapper.PlanComplete += OnPlanComplete;
             bootstrapper.ApplyBegin += (sender, e) => _applying = true;
             bootstrapper.ApplyBegin += AnswerCancel;
             bootstrapper.CacheAcquireBegin += AnswerCancel;
@@ -131,11 +131,8 @@ namespace MT5WixBootstrapper.UI.Views
                     break;
                 case CancelViewModel _:
                     Status = UserCancelled;
-                    if (_applying)
-                    {
-                        _cancelled = true;
-                    }
-                    else
+                    _cancelled = true;
+                    if (!_applying)
                     {
                         GoToPage(PageType.CancelFinish);
                     }
@@ -167,6 +164,22 @@ namespace MT5WixBootstrapper.UI.Views
             else
             {
                 GoToPage(Installed ? PageType.Maintenance : PageType.Welcome);
+            }
+        }
+
+        private void OnPlanComplete(object sender, PlanCompleteEventArgs e)
+        {
+            if (_cancelled)
+            {
+                return;
+            }
+            if (e.Status >= 0)
+            {
+                Bootstrapper.Engine.Apply(IntPtr.Zero);
+            }
+            else
+            {
+                OnApplyComplete(sender, new ApplyCompleteEventArgs(e.Status, ApplyRestart.None));
             }
         }
 

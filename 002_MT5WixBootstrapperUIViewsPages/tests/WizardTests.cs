@@ -141,6 +141,36 @@ namespace MT5WixBootstrapper.UI.Tests
         }
 
         [Fact]
+        public void CancelYesWhilePlanningDoesNotApply()
+        {
+            var wizard = StartWizard(new BurnEngine(StateFile), "Locale=en-US");
+            wizard.Bootstrapper.PlanBegin += (sender, e) =>
+            {
+                wizard.CurrentPage.CancelCommand.Execute(null);
+                wizard.CurrentPage.NextPageCommand.Execute(null);
+            };
+
+            WaitForPage<WelcomeViewModel>(wizard).NextPageCommand.Execute(null);
+            WaitForPage<CancelFinishViewModel>(wizard).NextPageCommand.Execute(null);
+
+            Assert.Equal(unchecked((int)0x800704C7), ExitCode());
+            Assert.False(File.Exists(StateFile));
+        }
+
+        [Fact]
+        public void FailedPlanShowsErrorWithoutApplying()
+        {
+            var wizard = StartWizard(new BurnEngine(StateFile), "Locale=en-US");
+            wizard.Bootstrapper.PlanBegin += (sender, e) => e.Result = Result.Cancel;
+
+            WaitForPage<WelcomeViewModel>(wizard).NextPageCommand.Execute(null);
+            WaitForPage<ErrorViewModel>(wizard).NextPageCommand.Execute(null);
+
+            Assert.Equal(unchecked((int)0x800704C7), ExitCode());
+            Assert.False(File.Exists(StateFile));
+        }
+
+        [Fact]
         public void SettingsEditTheEngineVariablesAndGoBack()
         {
             var wizard = StartWizard(new BurnEngine(StateFile), "APIKEY=OLD-KEY");
