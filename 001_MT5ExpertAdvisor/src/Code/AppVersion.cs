@@ -15,7 +15,6 @@ namespace MT5ExpertAdvisor.Code
 {
     public static class AppVersion
     {
-        private static readonly string _lastVersion;
         private static string filePath, tempDirectory;
         private static object apiKey, installDir, mt5Dir;
 
@@ -33,7 +32,6 @@ namespace MT5ExpertAdvisor.Code
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     client.Encoding = Encoding.UTF8;
                     client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     lastVersion = JsonConvert.DeserializeObject<string>(client.DownloadString(Config.AppVersionUrl + "?apikey=" + Broker.ApiKey));
                 }
                 
