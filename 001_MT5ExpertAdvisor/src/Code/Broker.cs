@@ -38,12 +38,12 @@ namespace MT5ExpertAdvisor.Code
                 string regAPIKeyName = "APIKey";
                 try
                 {
-                    var regKeySoftwareHandler = Registry.CurrentUser;
-                    var regKeySoftwareObject = regKeySoftwareHandler.CreateSubKey(regKeySoftware, RegistryKeyPermissionCheck.ReadWriteSubTree);
-                    regKeySoftwareHandler.Close();
+                    var regKeyCurrentUserHandler = Registry.CurrentUser;
+                    var regKeySoftwareHandler = regKeyCurrentUserHandler.CreateSubKey(regKeySoftware, RegistryKeyPermissionCheck.ReadWriteSubTree);
+                    regKeyCurrentUserHandler.Close();
 
-                    var regKeyJalrotraEAHandler = regKeySoftwareObject.CreateSubKey(regKeyJalrotraEA, RegistryKeyPermissionCheck.ReadWriteSubTree);
-                    regKeySoftwareObject.Close();
+                    var regKeyJalrotraEAHandler = regKeySoftwareHandler.CreateSubKey(regKeyJalrotraEA, RegistryKeyPermissionCheck.ReadWriteSubTree);
+                    regKeySoftwareHandler.Close();
 
                     var regKeyMT5ValuesHandler = regKeyJalrotraEAHandler.CreateSubKey(regKeyMT5Values, RegistryKeyPermissionCheck.ReadWriteSubTree);
                     regKeyJalrotraEAHandler.Close();
@@ -139,22 +139,22 @@ namespace MT5ExpertAdvisor.Code
                                                 {
                                                     if (File.Exists(newPath))
                                                     {
-                                                        System.IO.File.Delete(newPath);
+                                                        File.Delete(newPath);
                                                     }
-                                                    System.IO.File.Move(oldPath, newPath);
+                                                    File.Move(oldPath, newPath);
                                                 }
                                             }
-                                            var oldPath2 = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"JalrotraEA\" + c.Value + ".ex5");
-                                            if (File.Exists(oldPath2))
+                                            var oldSourcePath = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"JalrotraEA\" + c.Value + ".ex5");
+                                            if (File.Exists(oldSourcePath))
                                             {
                                                 var newPath = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"JalrotraEA\" + metatraderModel.NameMap[c.Key] + ".ex5");
                                                 if (c.Value.ToLowerInvariant() != metatraderModel.NameMap[c.Key].ToLowerInvariant())
                                                 {
                                                     if (File.Exists(newPath))
                                                     {
-                                                        System.IO.File.Delete(newPath);
+                                                        File.Delete(newPath);
                                                     }
-                                                    System.IO.File.Move(oldPath2, newPath);
+                                                    File.Move(oldSourcePath, newPath);
                                                 }
                                             }
                                         }
@@ -227,12 +227,12 @@ namespace MT5ExpertAdvisor.Code
                     File.Delete(filePath);
                     return true;
                 }
-                var filePath2 = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"JalrotraEA\" + Config.GetExpertAdvisorName(widget) + ".ex5");
+                var sourceFilePath = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"JalrotraEA\" + Config.GetExpertAdvisorName(widget) + ".ex5");
                 if (!File.Exists(filePath))
                 {
-                    if (File.Exists(filePath2) && widgetAllowed)
+                    if (File.Exists(sourceFilePath) && widgetAllowed)
                     {
-                        File.Copy(filePath2, filePath);
+                        File.Copy(sourceFilePath, filePath);
                         finalCount += 1;
                         return true;
                     }
