@@ -7,9 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Windows;
-using BuildParam = MT5ExpertAdvisor.Code.Model.BuildParam;
 using Resource = MT5ExpertAdvisor.Resources._Resource;
-using Window = System.Windows.Window;
 
 namespace MT5ExpertAdvisor
 {
@@ -29,24 +27,24 @@ namespace MT5ExpertAdvisor
 
         private void DownloadNewerVersion_Click(object sender, RoutedEventArgs e)
         {
-            RegistryKey view = Registry.CurrentUser.OpenSubKey("Software\\JalrotraExpertAdvisor\\MT5", false);
-            if (view != null)
+            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("Software\\JalrotraExpertAdvisor\\MT5", false);
+            if (regKey != null)
             {
-                apiKey = view.GetValue("APIKey");
-                installDir = view.GetValue("InstallDir");
-                mt5Dir = view.GetValue("MT5Dir");
+                apiKey = regKey.GetValue("APIKey");
+                installDir = regKey.GetValue("InstallDir");
+                mt5Dir = regKey.GetValue("MT5Dir");
 
                 tempDirectory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 Directory.CreateDirectory(tempDirectory);
 
-                string installerRequested = MT5ExpertAdvisor.Config.Installer == BuildParam.Full ? "true" : "false";
-                string url = string.Format(MT5ExpertAdvisor.Config.Blob, apiKey, installerRequested);
+                string installerRequested = Config.Installer == BuildParam.Full ? "true" : "false";
+                string url = string.Format(Config.Blob, apiKey, installerRequested);
 
                 filePath = Path.Combine(tempDirectory, "MetatraderInstaller.exe");
 
-                WebClient installer = new WebClient();
-                installer.DownloadFileAsync(new Uri(url), filePath);
-                installer.DownloadFileCompleted += Install;
+                WebClient client = new WebClient();
+                client.DownloadFileAsync(new Uri(url), filePath);
+                client.DownloadFileCompleted += Install;
             }
         }
 
@@ -63,11 +61,11 @@ namespace MT5ExpertAdvisor
                 }
                 catch { }
 
-                System.Windows.Application.Current.Shutdown();
+                Application.Current.Shutdown();
             }
             else
             {
-                System.Windows.MessageBox.Show(Resource.UnableDownloadInstaller, Resource.DownloadFailed);
+                MessageBox.Show(Resource.UnableDownloadInstaller, Resource.DownloadFailed);
             }
         }
 
