@@ -14,8 +14,8 @@ namespace MT5WixBootstrapper.UI.Views.Pages.CancelFinish
             this.CanGoToNextPage = true;
             this.NextButtonText = _Resource.Finish;
             this.NextPageCommand = new SimpleCommand(
-                (object _) => Bootstrapper.Engine.Quit(wizardViewModel.Status),
-                (object _) => true);
+                _ => Bootstrapper.Engine.Quit(wizardViewModel.Status),
+                _ => true);
         }
 
         public override ICommand NextPageCommand { get; }

@@ -1,6 +1,6 @@
 using System.Windows.Input;
 using MT5WixBootstrapper.UI.Common;
-using _Resource = MT5WixBootstrapper.UI.Resources._Resource;
+using MT5WixBootstrapper.UI.Resources;
 
 namespace MT5WixBootstrapper.UI.Views.Pages.SelectLanguage
 {
